@@ -3,7 +3,7 @@ using System.Linq;
 using Xunit;
 using ZenlaZa.TextDrawableLib.Utils;
 
-namespace TextDrawable.Tests {
+namespace ZenlaZa.TextDrawableLib.Tests {
 
 	public class ColorGeneratorTests {
 
