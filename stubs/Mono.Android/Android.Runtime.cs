@@ -20,15 +20,16 @@ namespace Android.Runtime {
 			Name = name;
 		}
 
+		/// <summary>
+		/// The signature is for the JNI lookups that the binding does itself; only the connector
+		/// is read here.
+		/// </summary>
 		public RegisterAttribute (string name, string signature, string connector) : this (name)
 		{
-			Signature = signature;
 			Connector = connector;
 		}
 
 		public string Name { get; }
-
-		public string Signature { get; }
 
 		public string Connector { get; }
 
