@@ -13,17 +13,18 @@ namespace Java.Interop {
 		Global = 2,
 	}
 
+	/// <summary>
+	/// The type is taken as the binding passes it; this runtime frees each kind of reference where
+	/// it made it, so it never reads it back.
+	/// </summary>
 	public struct JniObjectReference {
 
 		public JniObjectReference (IntPtr handle, JniObjectReferenceType type = JniObjectReferenceType.Local)
 		{
 			Handle = handle;
-			Type = type;
 		}
 
 		public IntPtr Handle { get; }
-
-		public JniObjectReferenceType Type { get; }
 	}
 
 	/// <summary>
