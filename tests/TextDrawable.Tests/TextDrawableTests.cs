@@ -96,6 +96,10 @@ namespace ZenlaZa.TextDrawableLib.Tests {
 				Assert.True (((ring >> shift) & 0xFF) < ((blue >> shift) & 0xFF));
 			Assert.Equal (blue, bitmap.GetPixel (Size / 2, 8));
 			Assert.Equal (blue, Draw (TextDrawable.InvokeBuilder ().BuildRound ("", blue)).GetPixel (Size / 2, 1));
+
+			// A rounded corner's ring covers the corner of the fill, as the edges' ring does.
+			var roundRect = Draw (TextDrawable.InvokeBuilder ().BeginConfig ().WithBorder (16).EndConfig ().BuildRoundRect ("", blue, 16));
+			Assert.Equal (roundRect.GetPixel (Size / 2, 1), roundRect.GetPixel (6, 6));
 		}
 
 		[Fact]

@@ -90,7 +90,10 @@ public class TextDrawable extends ShapeDrawable {
         canvas.drawText(text, bounds.exactCenterX(), baseline, textPaint);
     }
 
-    /** A stroke is centred on its path, so the path runs half the thickness inside the edge. */
+    /**
+     * A stroke is centred on its path, so the path runs half the thickness inside the edge, and
+     * its corners, by as much smaller, share the centres of the shape's corners.
+     */
     private void drawBorder(Canvas canvas, Rect bounds) {
         RectF edge = new RectF(bounds);
         edge.inset(borderThickness / 2f, borderThickness / 2f);
@@ -99,7 +102,8 @@ public class TextDrawable extends ShapeDrawable {
                 canvas.drawOval(edge, borderPaint);
                 break;
             case ROUND_RECT:
-                canvas.drawRoundRect(edge, radius, radius, borderPaint);
+                float corner = Math.max(0, radius - borderThickness / 2f);
+                canvas.drawRoundRect(edge, corner, corner, borderPaint);
                 break;
             default:
                 canvas.drawRect(edge, borderPaint);
