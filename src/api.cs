@@ -1064,6 +1064,8 @@ namespace ZenlaZa.TextDrawableLib {
 				// A null font maps to a null Java reference.
 				__args [0] = new JValue (font == null ? IntPtr.Zero : ((global::Java.Lang.Object) font).Handle);
 				global::ZenlaZa.TextDrawableLib.TextDrawable.IConfigBuilder __ret = global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable.IConfigBuilder> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_useFont_Landroid_graphics_Typeface_, __args), JniHandleOwnership.TransferLocalRef);
+				// As in Builder.UseFont: font stays reachable until useFont has returned.
+				GC.KeepAlive (font);
 				return __ret;
 			}
 #pragma warning restore 0169
