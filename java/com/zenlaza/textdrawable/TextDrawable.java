@@ -92,7 +92,7 @@ public class TextDrawable extends ShapeDrawable {
 
     /**
      * A stroke is centred on its path, so the path runs half the thickness inside the edge, and
-     * its corners, by as much smaller, share the centres of the shape's corners.
+     * its corner radius is half the thickness smaller, so that its corners share the shape's centres.
      */
     private void drawBorder(Canvas canvas, Rect bounds) {
         RectF edge = new RectF(bounds);
