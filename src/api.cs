@@ -503,7 +503,7 @@ namespace ZenlaZa.TextDrawableLib {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null font is sent as a null Java reference. Otherwise the wrapper's existing
 				// handle is passed without creating a new reference.
-				__args [0] = new JniArgumentValue (font == null ? IntPtr.Zero : ((global::Java.Lang.Object) font).Handle);
+				__args [0] = new JniArgumentValue (font == null ? IntPtr.Zero : font.Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("useFont.(Landroid/graphics/Typeface;)Lcom/zenlaza/textdrawable/TextDrawable$IConfigBuilder;", this, __args);
 				global::ZenlaZa.TextDrawableLib.TextDrawable.IConfigBuilder __ret = global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable.IConfigBuilder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				// Keeps font reachable until the Java call has returned. Its handle was copied
@@ -720,7 +720,7 @@ namespace ZenlaZa.TextDrawableLib {
 			/// </summary>
 			public IBuilderInvoker (IntPtr handle, global::Android.Runtime.JniHandleOwnership transfer) : base (Validate (handle), transfer)
 			{
-				IntPtr local_ref = global::Android.Runtime.JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+				IntPtr local_ref = global::Android.Runtime.JNIEnv.GetObjectClass (this.Handle);
 				this.class_ref = global::Android.Runtime.JNIEnv.NewGlobalRef (local_ref);
 				global::Android.Runtime.JNIEnv.DeleteLocalRef (local_ref);
 			}
@@ -765,7 +765,7 @@ namespace ZenlaZa.TextDrawableLib {
 				__args [1] = new JValue (color);
 				// CallObjectMethod dispatches virtually, so the implementation in the object's
 				// actual class runs.
-				global::ZenlaZa.TextDrawableLib.TextDrawable __ret = global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_build_Ljava_lang_String_I, __args), JniHandleOwnership.TransferLocalRef);
+				global::ZenlaZa.TextDrawableLib.TextDrawable __ret = global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable> (JNIEnv.CallObjectMethod (this.Handle, id_build_Ljava_lang_String_I, __args), JniHandleOwnership.TransferLocalRef);
 				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_text);
 				return __ret;
 			}
@@ -878,7 +878,7 @@ namespace ZenlaZa.TextDrawableLib {
 			/// </summary>
 			public IConfigBuilderInvoker (IntPtr handle, global::Android.Runtime.JniHandleOwnership transfer) : base (Validate (handle), transfer)
 			{
-				IntPtr local_ref = global::Android.Runtime.JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+				IntPtr local_ref = global::Android.Runtime.JNIEnv.GetObjectClass (this.Handle);
 				this.class_ref = global::Android.Runtime.JNIEnv.NewGlobalRef (local_ref);
 				global::Android.Runtime.JNIEnv.DeleteLocalRef (local_ref);
 			}
@@ -907,7 +907,7 @@ namespace ZenlaZa.TextDrawableLib {
 			{
 				if (id_bold == IntPtr.Zero)
 					id_bold = JNIEnv.GetMethodID (class_ref, "bold", "()Lcom/zenlaza/textdrawable/TextDrawable$IConfigBuilder;");
-				return global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable.IConfigBuilder> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_bold), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable.IConfigBuilder> (JNIEnv.CallObjectMethod (this.Handle, id_bold), JniHandleOwnership.TransferLocalRef);
 			}
 #pragma warning restore 0169
 
@@ -931,7 +931,7 @@ namespace ZenlaZa.TextDrawableLib {
 			{
 				if (id_endConfig == IntPtr.Zero)
 					id_endConfig = JNIEnv.GetMethodID (class_ref, "endConfig", "()Lcom/zenlaza/textdrawable/TextDrawable$IShapeBuilder;");
-				return global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable.IShapeBuilder> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_endConfig), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable.IShapeBuilder> (JNIEnv.CallObjectMethod (this.Handle, id_endConfig), JniHandleOwnership.TransferLocalRef);
 			}
 #pragma warning restore 0169
 
@@ -958,7 +958,7 @@ namespace ZenlaZa.TextDrawableLib {
 				// A single int in one JValue slot, matching "(I)".
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (size);
-				return global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable.IConfigBuilder> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_fontSize_I, __args), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable.IConfigBuilder> (JNIEnv.CallObjectMethod (this.Handle, id_fontSize_I, __args), JniHandleOwnership.TransferLocalRef);
 			}
 #pragma warning restore 0169
 
@@ -984,7 +984,7 @@ namespace ZenlaZa.TextDrawableLib {
 					id_height_I = JNIEnv.GetMethodID (class_ref, "height", "(I)Lcom/zenlaza/textdrawable/TextDrawable$IConfigBuilder;");
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (height);
-				return global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable.IConfigBuilder> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_height_I, __args), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable.IConfigBuilder> (JNIEnv.CallObjectMethod (this.Handle, id_height_I, __args), JniHandleOwnership.TransferLocalRef);
 			}
 #pragma warning restore 0169
 
@@ -1010,7 +1010,7 @@ namespace ZenlaZa.TextDrawableLib {
 					id_textColor_I = JNIEnv.GetMethodID (class_ref, "textColor", "(I)Lcom/zenlaza/textdrawable/TextDrawable$IConfigBuilder;");
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (color);
-				return global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable.IConfigBuilder> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_textColor_I, __args), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable.IConfigBuilder> (JNIEnv.CallObjectMethod (this.Handle, id_textColor_I, __args), JniHandleOwnership.TransferLocalRef);
 			}
 #pragma warning restore 0169
 
@@ -1034,7 +1034,7 @@ namespace ZenlaZa.TextDrawableLib {
 			{
 				if (id_toUpperCase == IntPtr.Zero)
 					id_toUpperCase = JNIEnv.GetMethodID (class_ref, "toUpperCase", "()Lcom/zenlaza/textdrawable/TextDrawable$IConfigBuilder;");
-				return global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable.IConfigBuilder> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_toUpperCase), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable.IConfigBuilder> (JNIEnv.CallObjectMethod (this.Handle, id_toUpperCase), JniHandleOwnership.TransferLocalRef);
 			}
 #pragma warning restore 0169
 
@@ -1062,8 +1062,8 @@ namespace ZenlaZa.TextDrawableLib {
 					id_useFont_Landroid_graphics_Typeface_ = JNIEnv.GetMethodID (class_ref, "useFont", "(Landroid/graphics/Typeface;)Lcom/zenlaza/textdrawable/TextDrawable$IConfigBuilder;");
 				JValue* __args = stackalloc JValue [1];
 				// A null font maps to a null Java reference.
-				__args [0] = new JValue (font == null ? IntPtr.Zero : ((global::Java.Lang.Object) font).Handle);
-				global::ZenlaZa.TextDrawableLib.TextDrawable.IConfigBuilder __ret = global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable.IConfigBuilder> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_useFont_Landroid_graphics_Typeface_, __args), JniHandleOwnership.TransferLocalRef);
+				__args [0] = new JValue (font == null ? IntPtr.Zero : font.Handle);
+				global::ZenlaZa.TextDrawableLib.TextDrawable.IConfigBuilder __ret = global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable.IConfigBuilder> (JNIEnv.CallObjectMethod (this.Handle, id_useFont_Landroid_graphics_Typeface_, __args), JniHandleOwnership.TransferLocalRef);
 				// As in Builder.UseFont: font stays reachable until useFont has returned.
 				GC.KeepAlive (font);
 				return __ret;
@@ -1092,7 +1092,7 @@ namespace ZenlaZa.TextDrawableLib {
 					id_width_I = JNIEnv.GetMethodID (class_ref, "width", "(I)Lcom/zenlaza/textdrawable/TextDrawable$IConfigBuilder;");
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (width);
-				return global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable.IConfigBuilder> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_width_I, __args), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable.IConfigBuilder> (JNIEnv.CallObjectMethod (this.Handle, id_width_I, __args), JniHandleOwnership.TransferLocalRef);
 			}
 #pragma warning restore 0169
 
@@ -1118,7 +1118,7 @@ namespace ZenlaZa.TextDrawableLib {
 					id_withBorder_I = JNIEnv.GetMethodID (class_ref, "withBorder", "(I)Lcom/zenlaza/textdrawable/TextDrawable$IConfigBuilder;");
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (thickness);
-				return global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable.IConfigBuilder> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_withBorder_I, __args), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable.IConfigBuilder> (JNIEnv.CallObjectMethod (this.Handle, id_withBorder_I, __args), JniHandleOwnership.TransferLocalRef);
 			}
 #pragma warning restore 0169
 		}
@@ -1223,7 +1223,7 @@ namespace ZenlaZa.TextDrawableLib {
 			/// </summary>
 			public IShapeBuilderInvoker (IntPtr handle, global::Android.Runtime.JniHandleOwnership transfer) : base (Validate (handle), transfer)
 			{
-				IntPtr local_ref = global::Android.Runtime.JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+				IntPtr local_ref = global::Android.Runtime.JNIEnv.GetObjectClass (this.Handle);
 				this.class_ref = global::Android.Runtime.JNIEnv.NewGlobalRef (local_ref);
 				global::Android.Runtime.JNIEnv.DeleteLocalRef (local_ref);
 			}
@@ -1248,7 +1248,7 @@ namespace ZenlaZa.TextDrawableLib {
 			{
 				if (id_beginConfig == IntPtr.Zero)
 					id_beginConfig = JNIEnv.GetMethodID (class_ref, "beginConfig", "()Lcom/zenlaza/textdrawable/TextDrawable$IConfigBuilder;");
-				return global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable.IConfigBuilder> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_beginConfig), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable.IConfigBuilder> (JNIEnv.CallObjectMethod (this.Handle, id_beginConfig), JniHandleOwnership.TransferLocalRef);
 			}
 #pragma warning restore 0169
 
@@ -1277,7 +1277,7 @@ namespace ZenlaZa.TextDrawableLib {
 				JValue* __args = stackalloc JValue [2];
 				__args [0] = new JValue (native_text);
 				__args [1] = new JValue (color);
-				global::ZenlaZa.TextDrawableLib.TextDrawable __ret = global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_buildRect_Ljava_lang_String_I, __args), JniHandleOwnership.TransferLocalRef);
+				global::ZenlaZa.TextDrawableLib.TextDrawable __ret = global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable> (JNIEnv.CallObjectMethod (this.Handle, id_buildRect_Ljava_lang_String_I, __args), JniHandleOwnership.TransferLocalRef);
 				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_text);
 				return __ret;
 			}
@@ -1308,7 +1308,7 @@ namespace ZenlaZa.TextDrawableLib {
 				JValue* __args = stackalloc JValue [2];
 				__args [0] = new JValue (native_text);
 				__args [1] = new JValue (color);
-				global::ZenlaZa.TextDrawableLib.TextDrawable __ret = global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_buildRound_Ljava_lang_String_I, __args), JniHandleOwnership.TransferLocalRef);
+				global::ZenlaZa.TextDrawableLib.TextDrawable __ret = global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable> (JNIEnv.CallObjectMethod (this.Handle, id_buildRound_Ljava_lang_String_I, __args), JniHandleOwnership.TransferLocalRef);
 				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_text);
 				return __ret;
 			}
@@ -1341,7 +1341,7 @@ namespace ZenlaZa.TextDrawableLib {
 				__args [0] = new JValue (native_text);
 				__args [1] = new JValue (color);
 				__args [2] = new JValue (radius);
-				global::ZenlaZa.TextDrawableLib.TextDrawable __ret = global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_buildRoundRect_Ljava_lang_String_II, __args), JniHandleOwnership.TransferLocalRef);
+				global::ZenlaZa.TextDrawableLib.TextDrawable __ret = global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable> (JNIEnv.CallObjectMethod (this.Handle, id_buildRoundRect_Ljava_lang_String_II, __args), JniHandleOwnership.TransferLocalRef);
 				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_text);
 				return __ret;
 			}
@@ -1367,7 +1367,7 @@ namespace ZenlaZa.TextDrawableLib {
 			{
 				if (id_rect == IntPtr.Zero)
 					id_rect = JNIEnv.GetMethodID (class_ref, "rect", "()Lcom/zenlaza/textdrawable/TextDrawable$IBuilder;");
-				return global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable.IBuilder> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_rect), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable.IBuilder> (JNIEnv.CallObjectMethod (this.Handle, id_rect), JniHandleOwnership.TransferLocalRef);
 			}
 #pragma warning restore 0169
 
@@ -1391,7 +1391,7 @@ namespace ZenlaZa.TextDrawableLib {
 			{
 				if (id_round == IntPtr.Zero)
 					id_round = JNIEnv.GetMethodID (class_ref, "round", "()Lcom/zenlaza/textdrawable/TextDrawable$IBuilder;");
-				return global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable.IBuilder> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_round), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable.IBuilder> (JNIEnv.CallObjectMethod (this.Handle, id_round), JniHandleOwnership.TransferLocalRef);
 			}
 #pragma warning restore 0169
 
@@ -1417,7 +1417,7 @@ namespace ZenlaZa.TextDrawableLib {
 					id_roundRect_I = JNIEnv.GetMethodID (class_ref, "roundRect", "(I)Lcom/zenlaza/textdrawable/TextDrawable$IBuilder;");
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (radius);
-				return global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable.IBuilder> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_roundRect_I, __args), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::ZenlaZa.TextDrawableLib.TextDrawable.IBuilder> (JNIEnv.CallObjectMethod (this.Handle, id_roundRect_I, __args), JniHandleOwnership.TransferLocalRef);
 			}
 #pragma warning restore 0169
 		}

@@ -168,7 +168,7 @@ namespace ZenlaZa.TextDrawableLib.Utils
         {
             JniArgumentValue* __args = stackalloc JniArgumentValue[1];
             // A null key is sent to Java as a null reference, not as a wrapped object.
-            __args[0] = new JniArgumentValue(key == null ? IntPtr.Zero : ((Java.Lang.Object)key).Handle);
+            __args[0] = new JniArgumentValue(key == null ? IntPtr.Zero : key.Handle);
             var __rm = _members.InstanceMethods.InvokeVirtualInt32Method("getColor.(Ljava/lang/Object;)I", this, __args);
             // Keeps the managed key alive until the Java call returns, so its handle cannot be
             // collected while Java still reads it.
