@@ -158,8 +158,7 @@ namespace ZenlaZa.TextDrawableLib.Utils
             var __this = Java.Lang.Object.GetObject<ZenlaZa.TextDrawableLib.Utils.ColorGenerator>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
             // A null key handle arrives as IntPtr.Zero and is passed on as a null key.
             var key = Java.Lang.Object.GetObject<Java.Lang.Object>(native_key, JniHandleOwnership.DoNotTransfer);
-            int __ret = __this.GetColor(key);
-            return __ret;
+            return __this.GetColor(key);
         }
 #pragma warning restore 0169
 
